@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -54,7 +55,7 @@ namespace ValdeRel
                 ListenToQueue();
             });
 
-            string root = Path.GetPathRoot(Environment.SystemDirectory);
+            string root = Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar);
             string SynorioQueueFolderPath = Path.Combine(root, @"Synorio Queues");
             string TokenFilePath = Path.Combine(SynorioQueueFolderPath, "Token.txt");
             string UserNameFilePath = Path.Combine(SynorioQueueFolderPath, "Username.txt");
@@ -223,7 +224,7 @@ namespace ValdeRel
                     }
                     else if (Authenticate(Token) == true)
                     {
-                        string root = Path.GetPathRoot(Environment.SystemDirectory);
+                        string root = Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar);
                         string SynorioQueueFolderPath = Path.Combine(root, @"Synorio Queues");
 
                         if (!Directory.Exists(SynorioQueueFolderPath))
@@ -231,12 +232,15 @@ namespace ValdeRel
                             Directory.CreateDirectory(SynorioQueueFolderPath);
                         }
 
-                        DirectoryInfo dirInfo = new DirectoryInfo(SynorioQueueFolderPath);
-                        DirectorySecurity dirSec = dirInfo.GetAccessControl();
-                        dirSec.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
-                            FileSystemRights.FullControl, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
-                            PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
-                        dirInfo.SetAccessControl(dirSec);
+                        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                        {
+                            DirectoryInfo dirInfo = new DirectoryInfo(SynorioQueueFolderPath);
+                            DirectorySecurity dirSec = dirInfo.GetAccessControl();
+                            dirSec.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
+                                FileSystemRights.FullControl, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
+                                PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
+                            dirInfo.SetAccessControl(dirSec);
+                        }
 
                         string TokenFilePath = Path.Combine(SynorioQueueFolderPath, "Token.txt");
                         string UserNameFilePath = Path.Combine(SynorioQueueFolderPath, "Username.txt");
@@ -244,17 +248,20 @@ namespace ValdeRel
                         File.WriteAllText(TokenFilePath, Token);
                         File.WriteAllText(UserNameFilePath, "Token Authentication");
 
-                        FileInfo tokenInfo = new FileInfo(TokenFilePath);
-                        FileSecurity tokenSec = tokenInfo.GetAccessControl();
-                        tokenSec.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
-                            FileSystemRights.FullControl, AccessControlType.Allow));
-                        tokenInfo.SetAccessControl(tokenSec);
+                        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                        {
+                            FileInfo tokenInfo = new FileInfo(TokenFilePath);
+                            FileSecurity tokenSec = tokenInfo.GetAccessControl();
+                            tokenSec.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
+                                FileSystemRights.FullControl, AccessControlType.Allow));
+                            tokenInfo.SetAccessControl(tokenSec);
 
-                        FileInfo userNameInfo = new FileInfo(UserNameFilePath);
-                        FileSecurity userNameSec = userNameInfo.GetAccessControl();
-                        userNameSec.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
-                            FileSystemRights.FullControl, AccessControlType.Allow));
-                        userNameInfo.SetAccessControl(userNameSec);
+                            FileInfo userNameInfo = new FileInfo(UserNameFilePath);
+                            FileSecurity userNameSec = userNameInfo.GetAccessControl();
+                            userNameSec.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
+                                FileSystemRights.FullControl, AccessControlType.Allow));
+                            userNameInfo.SetAccessControl(userNameSec);
+                        }
 
                         TextBox_UserName.Text = "Benutzername o. E-Mail";
                         TextBox_Password.Text = "Passwort";
@@ -285,7 +292,7 @@ namespace ValdeRel
         {
             try
             {
-                var client = new RestClient("https://api.lettermail.example/orders");
+                var client = new RestClient(ConfigurationManager.AppSettings["ApiUrl"] + "/orders");
                 client.Timeout = -1;
                 var request = new RestRequest(Method.GET);
                 request.AddHeader("Authorization", "Bearer " + Token);
@@ -308,7 +315,7 @@ namespace ValdeRel
         {
             try
             {
-                var client = new RestClient("https://api.lettermail.example/users/login");
+                var client = new RestClient(ConfigurationManager.AppSettings["ApiUrl"] + "/users/login");
                 client.Timeout = -1;
                 var request = new RestRequest(Method.POST);
                 request.AddHeader("Content-Type", "application/json");
@@ -326,7 +333,7 @@ namespace ValdeRel
 
                     string infoTmp = "Benutzer:\n" + nameTmp + "\n\nE-Mail:\n" + emailTmp;
 
-                    string root = Path.GetPathRoot(Environment.SystemDirectory);
+                    string root = Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar);
                     string SynorioQueueFolderPath = Path.Combine(root, @"Synorio Queues");
 
                     if (!Directory.Exists(SynorioQueueFolderPath))
@@ -334,12 +341,15 @@ namespace ValdeRel
                         Directory.CreateDirectory(SynorioQueueFolderPath);
                     }
 
-                    DirectoryInfo dirInfo = new DirectoryInfo(SynorioQueueFolderPath);
-                    DirectorySecurity dirSec = dirInfo.GetAccessControl();
-                    dirSec.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
-                        FileSystemRights.FullControl, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
-                        PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
-                    dirInfo.SetAccessControl(dirSec);
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                    {
+                        DirectoryInfo dirInfo = new DirectoryInfo(SynorioQueueFolderPath);
+                        DirectorySecurity dirSec = dirInfo.GetAccessControl();
+                        dirSec.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
+                            FileSystemRights.FullControl, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
+                            PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
+                        dirInfo.SetAccessControl(dirSec);
+                    }
 
                     string TokenFilePath = Path.Combine(SynorioQueueFolderPath, "Token.txt");
                     string UserNameFilePath = Path.Combine(SynorioQueueFolderPath, "Username.txt");
@@ -348,17 +358,20 @@ namespace ValdeRel
                     File.WriteAllText(TokenFilePath, Token);
                     File.WriteAllText(UserNameFilePath, nameTmp);
 
-                    FileInfo tokenInfo = new FileInfo(TokenFilePath);
-                    FileSecurity tokenSec = tokenInfo.GetAccessControl();
-                    tokenSec.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
-                        FileSystemRights.FullControl, AccessControlType.Allow));
-                    tokenInfo.SetAccessControl(tokenSec);
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                    {
+                        FileInfo tokenInfo = new FileInfo(TokenFilePath);
+                        FileSecurity tokenSec = tokenInfo.GetAccessControl();
+                        tokenSec.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
+                            FileSystemRights.FullControl, AccessControlType.Allow));
+                        tokenInfo.SetAccessControl(tokenSec);
 
-                    FileInfo userNameInfo = new FileInfo(UserNameFilePath);
-                    FileSecurity userNameSec = userNameInfo.GetAccessControl();
-                    userNameSec.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
-                        FileSystemRights.FullControl, AccessControlType.Allow));
-                    userNameInfo.SetAccessControl(userNameSec);
+                        FileInfo userNameInfo = new FileInfo(UserNameFilePath);
+                        FileSecurity userNameSec = userNameInfo.GetAccessControl();
+                        userNameSec.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
+                            FileSystemRights.FullControl, AccessControlType.Allow));
+                        userNameInfo.SetAccessControl(userNameSec);
+                    }
 
                     using (var form = new Dialog_Confirmation(infoTmp))
                     {
@@ -445,7 +458,7 @@ namespace ValdeRel
                                         }
                                     }));
 
-                                    string root = Path.GetPathRoot(Environment.SystemDirectory);
+                                    string root = Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar);
                                     string SynorioQueueFolderPath = Path.Combine(root, @"Synorio Queues");
                                     string QueueFolderPath = Path.Combine(SynorioQueueFolderPath, "Queues");
 
@@ -525,7 +538,7 @@ namespace ValdeRel
                                             }
                                         }));
 
-                                        string root = Path.GetPathRoot(Environment.SystemDirectory);
+                                        string root = Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar);
                                         string SynorioQueueFolderPath = Path.Combine(root, @"Synorio Queues");
                                         string QueueFolderPath = Path.Combine(SynorioQueueFolderPath, "Queues");
 
@@ -574,15 +587,15 @@ namespace ValdeRel
             }
         }
 
-        private bool CreateOrder(string FileName)
+        public bool CreateOrder(string FileName)
         {
             try
             {
-                var client = new RestClient("https://api.lettermail.example/orders");
+                var client = new RestClient(ConfigurationManager.AppSettings["ApiUrl"] + "/orders");
                 client.Timeout = -1;
 
                 string token = "";
-                string root = Path.GetPathRoot(Environment.SystemDirectory);
+                string root = Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar);
                 string SynorioQueueFolderPath = Path.Combine(root, @"Synorio Queues");
                 string TokenFilePath = Path.Combine(SynorioQueueFolderPath, "Token.txt");
                 if (File.Exists(TokenFilePath))
@@ -601,7 +614,7 @@ namespace ValdeRel
                     JObject jsonResult = JObject.Parse(response.Content);
 
                     string id = (string)jsonResult["_id"];
-                    string url = "https://api.lettermail.example/orders/" + id;
+                    string url = ConfigurationManager.AppSettings["ApiUrl"] + "/orders/" + id;
 
                     bool result = SubmitOrderDocument(url, FileName);
 
@@ -624,7 +637,7 @@ namespace ValdeRel
                 client.Timeout = -1;
 
                 string token = "";
-                string root = Path.GetPathRoot(Environment.SystemDirectory);
+                string root = Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar);
                 string SynorioQueueFolderPath = Path.Combine(root, @"Synorio Queues");
                 string TokenFilePath = Path.Combine(SynorioQueueFolderPath, "Token.txt");
                 if (File.Exists(TokenFilePath))
@@ -655,7 +668,7 @@ namespace ValdeRel
         {
             try
             {
-                var client = new RestClient("https://lettermail.example/version/printer_version.xml");
+                var client = new RestClient(ConfigurationManager.AppSettings["VersionUrl"]);
                 client.Timeout = -1;
                 var request = new RestRequest(Method.GET);
 
@@ -720,7 +733,7 @@ namespace ValdeRel
                 client.Timeout = -1;
 
                 string token = "";
-                string root = Path.GetPathRoot(Environment.SystemDirectory);
+                string root = Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar);
                 string SynorioQueueFolderPath = Path.Combine(root, @"Synorio Queues");
                 string TokenFilePath = Path.Combine(SynorioQueueFolderPath, "Token.txt");
                 if (File.Exists(TokenFilePath))
