@@ -10,7 +10,6 @@ using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
-using ValdeRel;
 using Xunit;
 
 namespace ValdeRel.Tests
@@ -27,9 +26,10 @@ namespace ValdeRel.Tests
 
         public App()
         {
+            int port = new Uri(ApiUrl).Port;
             JobTests.Version("1.0.0", "1.0.0");
-            Api = Process.Start(new ProcessStartInfo("python3", $"\"{Stubs}/lettermail_api.py\" --port {new Uri(ApiUrl).Port} --version-file \"{VersionFile}\"") { UseShellExecute = false });
-            JobTests.WaitFor(() => { try { new TcpClient("127.0.0.1", new Uri(ApiUrl).Port).Close(); return true; } catch (SocketException) { return false; } });
+            Api = Process.Start(new ProcessStartInfo("python3", $"\"{Stubs}/lettermail_api.py\" --port {port} --version-file \"{VersionFile}\"") { UseShellExecute = false });
+            JobTests.WaitFor(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } });
             JobTests.Clear();
 
             var ui = new Thread(() => typeof(Form_Login).Assembly.EntryPoint.Invoke(null, null));
