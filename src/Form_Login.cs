@@ -110,7 +110,10 @@ namespace ValdeRel
 
         private void TextBox_UserName_Enter(object sender, EventArgs e)
         {
-            TextBox_UserName.Clear();
+            if (TextBox_UserName.Text == "Benutzername o. E-Mail")
+            {
+                TextBox_UserName.Clear();
+            }
         }
 
         private void TextBox_UserName_Leave(object sender, EventArgs e)
@@ -123,7 +126,10 @@ namespace ValdeRel
 
         private void TextBox_Password_Enter(object sender, EventArgs e)
         {
-            TextBox_Password.Clear();
+            if (TextBox_Password.Text == "Passwort")
+            {
+                TextBox_Password.Clear();
+            }
             TextBox_Password.PasswordChar = '⬤';
         }
 
@@ -216,7 +222,7 @@ namespace ValdeRel
                 try
                 {
                     Label_TokenValue.Text = Path.GetFileName(fileDialog.FileName);
-                    string Token = File.ReadAllText(fileDialog.FileName);
+                    string Token = File.ReadAllText(fileDialog.FileName).Trim();
                     if (string.IsNullOrWhiteSpace(Token) == true)
                     {
                         Label_TokenValue.Text = "DATEI AUSWÄHLEN";
@@ -236,7 +242,7 @@ namespace ValdeRel
                         {
                             DirectoryInfo dirInfo = new DirectoryInfo(SynorioQueueFolderPath);
                             DirectorySecurity dirSec = dirInfo.GetAccessControl();
-                            dirSec.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
+                            dirSec.AddAccessRule(new FileSystemAccessRule(WindowsIdentity.GetCurrent().User,
                                 FileSystemRights.FullControl, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
                                 PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
                             dirInfo.SetAccessControl(dirSec);
@@ -252,13 +258,14 @@ namespace ValdeRel
                         {
                             FileInfo tokenInfo = new FileInfo(TokenFilePath);
                             FileSecurity tokenSec = tokenInfo.GetAccessControl();
-                            tokenSec.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
+                            tokenSec.AddAccessRule(new FileSystemAccessRule(WindowsIdentity.GetCurrent().User,
                                 FileSystemRights.FullControl, AccessControlType.Allow));
+                            tokenSec.SetAccessRuleProtection(true, false);
                             tokenInfo.SetAccessControl(tokenSec);
 
                             FileInfo userNameInfo = new FileInfo(UserNameFilePath);
                             FileSecurity userNameSec = userNameInfo.GetAccessControl();
-                            userNameSec.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
+                            userNameSec.AddAccessRule(new FileSystemAccessRule(WindowsIdentity.GetCurrent().User,
                                 FileSystemRights.FullControl, AccessControlType.Allow));
                             userNameInfo.SetAccessControl(userNameSec);
                         }
@@ -345,7 +352,7 @@ namespace ValdeRel
                     {
                         DirectoryInfo dirInfo = new DirectoryInfo(SynorioQueueFolderPath);
                         DirectorySecurity dirSec = dirInfo.GetAccessControl();
-                        dirSec.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
+                        dirSec.AddAccessRule(new FileSystemAccessRule(WindowsIdentity.GetCurrent().User,
                             FileSystemRights.FullControl, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
                             PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
                         dirInfo.SetAccessControl(dirSec);
@@ -362,13 +369,14 @@ namespace ValdeRel
                     {
                         FileInfo tokenInfo = new FileInfo(TokenFilePath);
                         FileSecurity tokenSec = tokenInfo.GetAccessControl();
-                        tokenSec.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
+                        tokenSec.AddAccessRule(new FileSystemAccessRule(WindowsIdentity.GetCurrent().User,
                             FileSystemRights.FullControl, AccessControlType.Allow));
+                        tokenSec.SetAccessRuleProtection(true, false);
                         tokenInfo.SetAccessControl(tokenSec);
 
                         FileInfo userNameInfo = new FileInfo(UserNameFilePath);
                         FileSecurity userNameSec = userNameInfo.GetAccessControl();
-                        userNameSec.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
+                        userNameSec.AddAccessRule(new FileSystemAccessRule(WindowsIdentity.GetCurrent().User,
                             FileSystemRights.FullControl, AccessControlType.Allow));
                         userNameInfo.SetAccessControl(userNameSec);
                     }
@@ -414,6 +422,11 @@ namespace ValdeRel
                         // Blocks until a message returns on this socket from a remote host.
                         Byte[] receiveBytes = udpClient.Receive(ref RemoteIpEndPoint);
                         string receiveString = Encoding.ASCII.GetString(receiveBytes);
+
+                        if (!receiveString.Contains("Started Converting Synorio Printer Queue to PDF(s)") && !receiveString.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase))
+                        {
+                            continue;
+                        }
 
                         if (Visible || NotifyIcon_Synorio.Visible == true)
                         {

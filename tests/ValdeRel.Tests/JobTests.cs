@@ -152,11 +152,14 @@ namespace ValdeRel.Tests
         [Fact]
         public void Print_SignedOut_MovesPdfToQueue()
         {
+            string txt = Print("notiz.txt");
+            Notice("Brief wird erstellt");
             string pdf = Print("ausgedruckt.pdf");
             Notice("Brief wird erstellt");
             Notice("Melden Sie sich an");
             WaitFor(() => File.Exists(Path.Combine(Queues, "ausgedruckt.pdf")));
             Assert.False(File.Exists(pdf));
+            Assert.True(File.Exists(txt));
         }
 
         [Fact]
@@ -164,11 +167,14 @@ namespace ValdeRel.Tests
         {
             SignedIn();
             Ui(() => Login.Hide());
+            string txt = Print("notiz.txt");
+            Notice("Brief wird erstellt");
             string pdf = Print("brief.pdf");
             Notice("Brief wird erstellt");
             Notice("Der Brief wurde erstellt");
             Assert.Equal("Synorio - brief.pdf", Open<Form_StaticBrowser>().Text);
             Assert.Equal(Sha256(pdf), (string)Orders().Last["document"]["sha256"]);
+            Assert.DoesNotContain(Orders(), o => (string)o["document"]?["sha256"] == Sha256(txt));
 
             File.WriteAllText(TokenFile, "abgelaufen");
             Print("abgelehnt.pdf");
