@@ -415,7 +415,7 @@ namespace ValdeRel
             {
                 using (var udpClient = new UdpClient(new IPEndPoint(IPAddress.Loopback, 24242)))
                 {
-                    IPEndPoint RemoteIpEndPoint = new IPEndPoint(IPAddress.Parse("127.0.0.1"), 24242);
+                    IPEndPoint RemoteIpEndPoint = new IPEndPoint(IPAddress.Loopback, 24242);
 
                     while (true)
                     {
