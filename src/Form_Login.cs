@@ -530,9 +530,7 @@ namespace ValdeRel
                                     }
                                 }));
 
-                                bool result = CreateOrder(receiveString);
-
-                                if (result == false)
+                                if (CreateOrder(receiveString) == false)
                                 {
                                     try
                                     {
@@ -629,9 +627,7 @@ namespace ValdeRel
                     string id = (string)jsonResult["_id"];
                     string url = ConfigurationManager.AppSettings["ApiUrl"] + "/orders/" + id;
 
-                    bool result = SubmitOrderDocument(url, FileName);
-
-                    return result;
+                    return SubmitOrderDocument(url, FileName);
                 }
                 return false;
             }
@@ -666,8 +662,7 @@ namespace ValdeRel
                 var response = client.Execute(request);
                 if (response.StatusCode == HttpStatusCode.Accepted)
                 {
-                    bool result = OpenStaticWebsite(URL, FileName);
-                    return result;
+                    return OpenStaticWebsite(URL, FileName);
                 }
                 return false;
             }
@@ -691,15 +686,12 @@ namespace ValdeRel
                     using (XmlReader reader = XmlReader.Create(new StringReader(response.Content)))
                     {
                         XmlSerializer serializer = new XmlSerializer(typeof(Synorioprinter));
-                        Synorioprinter tmpObj = (Synorioprinter)serializer.Deserialize(reader);
+                        Synorioprinter versionInfo = (Synorioprinter)serializer.Deserialize(reader);
 
-                        string tmpVersion = System.Windows.Forms.Application.ProductVersion;
-                        var programV = new Version(tmpVersion);
+                        var programVersion = new Version(Application.ProductVersion);
 
-                        string tmp = tmpObj.Min_version_name.ToLower().Replace("version ", "").Trim();
-                        var version = new Version(tmp);
-                        var result = programV.CompareTo(version);
-                        if (result < 0)
+                        var minVersion = new Version(versionInfo.Min_version_name.ToLower().Replace("version ", "").Trim());
+                        if (programVersion.CompareTo(minVersion) < 0)
                         {
                             using (var form = new Dialog_VersionMin())
                             {
@@ -709,13 +701,11 @@ namespace ValdeRel
                                 form.StartPosition = FormStartPosition.CenterScreen;
                                 form.Select();
 
-                                var result1 = form.ShowDialog();
+                                form.ShowDialog();
                             }
                         }
-                        string tmp2 = tmpObj.Version_name.ToLower().Replace("version ", "").Trim();
-                        var version2 = new Version(tmp2);
-                        var result2 = programV.CompareTo(version2);
-                        if (result2 < 0)
+                        var currentVersion = new Version(versionInfo.Version_name.ToLower().Replace("version ", "").Trim());
+                        if (programVersion.CompareTo(currentVersion) < 0)
                         {
                             using (var form = new Dialog_VersionCurrent())
                             {
@@ -725,7 +715,7 @@ namespace ValdeRel
                                 form.StartPosition = FormStartPosition.CenterScreen;
                                 form.Select();
 
-                                var result1 = form.ShowDialog();
+                                form.ShowDialog();
                             }
                         }
                     }
