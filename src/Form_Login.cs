@@ -334,11 +334,11 @@ namespace ValdeRel
                 {
                     JObject jsonResult = JObject.Parse(response.Content);
 
-                    string nameTmp = (string)jsonResult["firstName"] + " " + (string)jsonResult["lastName"];
-                    string emailTmp = (string)jsonResult["email"];
+                    string name = (string)jsonResult["firstName"] + " " + (string)jsonResult["lastName"];
+                    string email = (string)jsonResult["email"];
                     string Token = (string)jsonResult["bearerId"];
 
-                    string infoTmp = "Benutzer:\n" + nameTmp + "\n\nE-Mail:\n" + emailTmp;
+                    string info = "Benutzer:\n" + name + "\n\nE-Mail:\n" + email;
 
                     string root = Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar);
                     string SynorioQueueFolderPath = Path.Combine(root, @"Synorio Queues");
@@ -363,7 +363,7 @@ namespace ValdeRel
 
 
                     File.WriteAllText(TokenFilePath, Token);
-                    File.WriteAllText(UserNameFilePath, nameTmp);
+                    File.WriteAllText(UserNameFilePath, name);
 
                     if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                     {
@@ -381,7 +381,7 @@ namespace ValdeRel
                         userNameInfo.SetAccessControl(userNameSec);
                     }
 
-                    using (var form = new Dialog_Confirmation(infoTmp))
+                    using (var form = new Dialog_Confirmation(info))
                     {
                         TextBox_UserName.Text = "Benutzername o. E-Mail";
                         TextBox_Password.Text = "Passwort";
@@ -480,10 +480,9 @@ namespace ValdeRel
                                         Directory.CreateDirectory(QueueFolderPath);
                                     }
 
-                                    string tmpOrg = Path.GetFileName(receiveString);
-                                    string tmp = Path.Combine(QueueFolderPath, tmpOrg);
+                                    string QueueFilePath = Path.Combine(QueueFolderPath, Path.GetFileName(receiveString));
 
-                                    File.Move(receiveString, tmp);
+                                    File.Move(receiveString, QueueFilePath);
                                 }
                                 catch (Exception ex)
                                 {
@@ -558,15 +557,14 @@ namespace ValdeRel
                                             Directory.CreateDirectory(QueueFolderPath);
                                         }
 
-                                        string tmpOrg = Path.GetFileName(receiveString);
-                                        string tmp = Path.Combine(QueueFolderPath, tmpOrg);
+                                        string QueueFilePath = Path.Combine(QueueFolderPath, Path.GetFileName(receiveString));
 
                                         if (Form_Home.SynorioPrinterQueueTimer != null)
                                         {
                                             Form_Home.SynorioPrinterQueueTimer.Stop();
                                         }
 
-                                        File.Move(receiveString, tmp);
+                                        File.Move(receiveString, QueueFilePath);
 
                                         if (Form_Home.StartTimer == true)
                                         {
